@@ -394,7 +394,7 @@ namespace CreepyCrawlies
             // Trophy
             "Trophy_Beetle_Gold_CC", "Trophy_Beetle_Scarab_CC", "Trophy_Beetle_Shrub_CC", "Trophy_Beetle_Stink_CC",
             "Trophy_Insect_Cave_CC", "Trophy_Insect_Lava_CC", "Trophy_Insect_Hoarfrost_CC", "Trophy_Insect_Mist_CC", 
-            "Trophy_Spider_Plains_CC", "Trophy_Spider_Hoarfrost_CC", "Trophy_Spider_Lava_CC", "Trophy_Spider_Cave_CC",
+            "Trophy_Spider_Forest_CC", "Trophy_Spider_Plains_CC", "Trophy_Spider_Swamp_CC", "Trophy_Spider_Hoarfrost_CC", "Trophy_Spider_Lava_CC", "Trophy_Spider_Cave_CC",
             "Trophy_SpiderCrab_Cave_CC", "Trophy_SpiderCrab_Ocean_CC", "Trophy_SpiderCrab_Forest_CC",
             "Item_GoldWings_CC", "Item_ScarabWings_CC", "Item_ShrubWings_CC", "Item_StinkWings_CC", "Item_CrabMeat_CC",
             "Item_FireGland_CC", "Item_IceGland_CC", "Item_PoisonGland_CC",

@@ -57,6 +57,7 @@ namespace CreepyCrawlies.Tests
             var plugin = started.Plugin;
             Assert.Equal(plugin.prefabList.Concat(plugin.sfxList).OrderBy(name => name), PrefabManager.Instance.Prefabs.Keys.OrderBy(name => name));
             Assert.Equal(plugin.itemList.OrderBy(name => name), ItemManager.Instance.Items.Keys.OrderBy(name => name));
+            Assert.All(plugin.monsterList, name => Assert.Contains("Trophy_" + name, ItemManager.Instance.Items.Keys));
             Assert.Equal(plugin.monsterList.OrderBy(name => name), CreatureManager.Instance.Creatures.Keys.OrderBy(name => name));
         }
 
