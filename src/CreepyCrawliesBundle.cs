@@ -295,8 +295,8 @@ namespace CreepyCrawlies
                         // Attack prefabs are registered as items alongside trophies and drops,
                         // because creatures use item-type attacks that must be in the item
                         // database.
-                        CustomItem customPrefab = new CustomItem(obj, true);
-                        ItemManager.Instance.AddItem(customPrefab);
+                        CustomItem customItem = new CustomItem(obj, true);
+                        ItemManager.Instance.AddItem(customItem);
                         if (LoggingEnable.Value)
                         {
                             Logger.LogMessage($"Added: {prefabName} to the item database");
@@ -325,8 +325,8 @@ namespace CreepyCrawlies
                     {
                         // Each creature expects its drops, attacks and effects to be registered
                         // already, which is why AddMonsters runs last.
-                        CustomCreature customPrefab = new CustomCreature(obj, true);
-                        CreatureManager.Instance.AddCreature(customPrefab);
+                        CustomCreature customCreature = new CustomCreature(obj, true);
+                        CreatureManager.Instance.AddCreature(customCreature);
                         if (LoggingEnable.Value)
                         {
                             Logger.LogMessage($"Added monster: {prefabName}");
@@ -353,14 +353,14 @@ namespace CreepyCrawlies
                 // Runs only after vanilla prefabs exist, because "sfx_arrow_hit" is a vanilla
                 // sound; before that event the cache lookup has nothing to copy the mixer group
                 // from.
-                var testArrowHit = PrefabManager.Cache.GetPrefab<AudioSource>("sfx_arrow_hit");
+                var vanillaArrowHit = PrefabManager.Cache.GetPrefab<AudioSource>("sfx_arrow_hit");
                 foreach (var prefabName in sfxList)
                 {
                     // Each entry must already have been registered by AddSFX; a missing prefab or
                     // one without an AudioSource child throws here, and the catch below then
                     // abandons the remaining entries, not just the failing one.
                     GameObject prefab = PrefabManager.Cache.GetPrefab<GameObject>($"{prefabName}");
-                    prefab.GetComponentInChildren<AudioSource>().outputAudioMixerGroup = testArrowHit.outputAudioMixerGroup;
+                    prefab.GetComponentInChildren<AudioSource>().outputAudioMixerGroup = vanillaArrowHit.outputAudioMixerGroup;
                     if (LoggingEnable.Value)
                     {
                         Logger.LogMessage($"Audio Mixer: SFX, set on: " + prefabName);
