@@ -91,7 +91,7 @@ namespace CreepyCrawlies
             {
                 if (LoggingEnable.Value)
                 {
-                    Logger.LogWarning($"Logging is enabled in the config.");
+                    Logger.LogWarning("Logging is enabled in the config.");
                 }
                 // Do all the things
                 AddLocalization();
@@ -359,17 +359,17 @@ namespace CreepyCrawlies
                     // Each entry must already have been registered by AddSFX; a missing prefab or
                     // one without an AudioSource child throws here, and the catch below then
                     // abandons the remaining entries, not just the failing one.
-                    GameObject prefab = PrefabManager.Cache.GetPrefab<GameObject>($"{prefabName}");
+                    GameObject prefab = PrefabManager.Cache.GetPrefab<GameObject>(prefabName);
                     prefab.GetComponentInChildren<AudioSource>().outputAudioMixerGroup = vanillaArrowHit.outputAudioMixerGroup;
                     if (LoggingEnable.Value)
                     {
-                        Logger.LogMessage($"Audio Mixer: SFX, set on: " + prefabName);
+                        Logger.LogMessage($"Audio Mixer: SFX, set on: {prefabName}");
                     }
                 }
             }
             catch
             {
-                Logger.LogWarning($"SFX Fix Failed");
+                Logger.LogWarning("SFX Fix Failed");
             }
         }
         /// <summary>
